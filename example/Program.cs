@@ -9,6 +9,7 @@ public static class Host
     public static GameObject Ball, Camera, Floor, Pad, Point, Item, Item2;
     public static Rigidbody Body;
     public static ItemManager Manager;
+    public static List<GameObject> Spinners => Objects.GetRange(10, 5);
 
     static GameObject Make(string tag = "")
     {
@@ -92,6 +93,6 @@ public static class Host
         Frame();
         Time.deltaTime = 1;
         Frame();
-        Objects.GetRange(10, 5).ForEach(o => Console.WriteLine(o.GetComponent<MonoBehaviour>() + " turned " + o.transform.eulerAngles));
+        Spinners.ForEach(o => Console.WriteLine(o.GetComponent<MonoBehaviour>() + " turned " + o.transform.eulerAngles));
     }
 }

@@ -81,7 +81,7 @@ public class Transform : Component
 {
     public Vector3 position, eulerAngles;
 
-    // Exact while each object turns about one world axis.
+    // Exact for turns about one world axis.
     public void Rotate(Vector3 eulers, Space relativeTo) => eulerAngles += eulers;
 }
 

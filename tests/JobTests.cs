@@ -68,6 +68,6 @@ public class JobTests
     {
         Frame();
         Assert.Equal(new Vector3[] { new(0, 5, 0), new(0, 30, 0), new(0, 60, 0), new(0, 90, 0), new(0, 0, 45) },
-            Objects.GetRange(10, 5).ConvertAll(o => o.transform.eulerAngles));
+            Spinners.ConvertAll(o => o.transform.eulerAngles));
     }
 }
