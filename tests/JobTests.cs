@@ -27,7 +27,7 @@ public class JobTests
     {
         Jump();
         Jump();
-        Frame(Objects[^1]);
+        Frame(Spinners[^1]);
         Frame(Pad);
         Jump();
         Assert.Equal(70, Body.velocity.y);
