@@ -12,12 +12,12 @@ public class ItemManager : MonoBehaviour
     {
         // Move compares its count against TotalItemCount, so it must equal the number of items
         // placed in the stage.
-        Total.text = TotalItemCount.ToString();
+        Total.text = "/ " + TotalItemCount.ToString();
     }
    
     public void Getitem(int count)
     {
-        GotItem.text = "/ " + count.ToString();
+        GotItem.text = count.ToString();
     }
 
    

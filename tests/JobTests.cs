@@ -39,11 +39,11 @@ public class JobTests
     [Fact]
     public void CounterShowsTheTotalAndEachItemOnce()
     {
-        Assert.Equal("2", Manager.Total.text);
+        Assert.Equal("/ 2", Manager.Total.text);
         Frame(Item);
         Frame(Item);
         Assert.False(Item.activeSelf);
-        Assert.Equal("/ 1", Manager.GotItem.text);
+        Assert.Equal("1", Manager.GotItem.text);
         Assert.True(Ball.GetComponent<AudioSource>().isPlaying);
     }
 
